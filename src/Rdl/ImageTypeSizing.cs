@@ -1,0 +1,23 @@
+namespace Rdl {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition")]
+    public enum ImageTypeSizing {
+        
+        /// <remarks/>
+        AutoSize,
+        
+        /// <remarks/>
+        Fit,
+        
+        /// <remarks/>
+        FitProportional,
+        
+        /// <remarks/>
+        Clip,
+    }
+}

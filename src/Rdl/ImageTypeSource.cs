@@ -1,0 +1,20 @@
+namespace Rdl {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition")]
+    public enum ImageTypeSource {
+        
+        /// <remarks/>
+        External,
+        
+        /// <remarks/>
+        Embedded,
+        
+        /// <remarks/>
+        Database,
+    }
+}

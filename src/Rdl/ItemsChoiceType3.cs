@@ -1,0 +1,26 @@
+namespace Rdl {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition", IncludeInSchema=false)]
+    public enum ItemsChoiceType3 {
+        
+        /// <remarks/>
+        Bottom,
+        
+        /// <remarks/>
+        Default,
+        
+        /// <remarks/>
+        Left,
+        
+        /// <remarks/>
+        Right,
+        
+        /// <remarks/>
+        Top,
+    }
+}
