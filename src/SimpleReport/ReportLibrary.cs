@@ -140,6 +140,46 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         }
     }
     /// <summary>
+    /// 报表单元格的边线样式，ToString得到RDL中的边线样式名
+    /// </summary>
+    public class ReportBorderStyle
+    {
+        public static readonly ReportBorderStyle None = new ReportBorderStyle("None");
+        public static readonly ReportBorderStyle Solid = new ReportBorderStyle("Solid");
+
+        private string m_StyleName;
+
+        private ReportBorderStyle(string StyleName)
+        {
+            m_StyleName = StyleName;
+        }
+
+        public override string ToString()
+        {
+            return m_StyleName;
+        }
+    }
+    /// <summary>
+    /// 图片在报表中的位置：报表的某一边，或None（由坐标确定）
+    /// </summary>
+    internal enum EnumImageAlign
+    {
+        None,
+        Left,
+        Top,
+        Right,
+        Bottom
+    }
+    /// <summary>
+    /// 报表导出的文件格式
+    /// </summary>
+    internal enum EnumReportExportType
+    {
+        Xls,
+        Pdf,
+        Jpeg
+    }
+    /// <summary>
     /// 报表图片项目
     /// </summary>
     internal class ReportImageItemInfo
