@@ -154,14 +154,14 @@ namespace IXVOTEC.MSRP.CommonUI
                             // 0 when it is in Panel1, so the owner's panel shrinks and the other
                             // panel takes the space.
                             if (OwnerControl.Parent == scCurSplitContainer.Panel2)
-                                scCurSplitContainer.SplitterDistance = scCurSplitContainer.Height;
+                                scCurSplitContainer.SplitterDistance = scCurSplitContainer.Width;
                             else
                                 scCurSplitContainer.SplitterDistance = 0;
                         }
                         else
                         {
                             if (OwnerControl.Parent == scCurSplitContainer.Panel2)
-                                scCurSplitContainer.SplitterDistance = scCurSplitContainer.Width;
+                                scCurSplitContainer.SplitterDistance = scCurSplitContainer.Height;
                             else
                                 scCurSplitContainer.SplitterDistance = 0;
                         }
@@ -183,14 +183,14 @@ namespace IXVOTEC.MSRP.CommonUI
                     if (scCurSplitContainer.Orientation == Orientation.Vertical)
                     {
                         if (OwnerControl == scCurSplitContainer.Panel2)
-                            scCurSplitContainer.SplitterDistance = scCurSplitContainer.Height;
+                            scCurSplitContainer.SplitterDistance = scCurSplitContainer.Width;
                         else
                             scCurSplitContainer.SplitterDistance = 0;
                     }
                     else
                     {
                         if (OwnerControl == scCurSplitContainer.Panel2)
-                            scCurSplitContainer.SplitterDistance = scCurSplitContainer.Width;
+                            scCurSplitContainer.SplitterDistance = scCurSplitContainer.Height;
                         else
                             scCurSplitContainer.SplitterDistance = 0;
                     }
@@ -242,7 +242,7 @@ namespace IXVOTEC.MSRP.CommonUI
                             int intDistance = scCurSplitContainer.Margin.Horizontal +
                                               OwnerControl.Parent.Padding.Horizontal + OwnerControl.Parent.Margin.Horizontal +
                                               OwnerControl.Padding.Horizontal + OwnerControl.Margin.Horizontal +
-                                              FloatingControl.Padding.Vertical + FloatingControl.Margin.Vertical +
+                                              FloatingControl.Padding.Horizontal + FloatingControl.Margin.Horizontal +
                                               ControlNewSize.Width;
 
                             if (OwnerControl.Parent == scCurSplitContainer.Panel2)
@@ -273,7 +273,7 @@ namespace IXVOTEC.MSRP.CommonUI
                     {
                         int intDistance = scCurSplitContainer.Margin.Horizontal +
                                           OwnerControl.Padding.Horizontal + OwnerControl.Margin.Horizontal +
-                                          FloatingControl.Padding.Vertical + FloatingControl.Margin.Vertical +
+                                          FloatingControl.Padding.Horizontal + FloatingControl.Margin.Horizontal +
                                           ControlNewSize.Width;
 
                         if (OwnerControl == scCurSplitContainer.Panel2)
