@@ -92,8 +92,7 @@ namespace IXVOTEC.MSRP.CommonUI
             nRowIdx = LvFilter.FocusedItem.Index;
 
 
-            // The value list is looked up by list position, which matches the table column only
-            // while the grid and table columns are in the same order.
+            // The value list is looked up through the line's column name (its Tag), as the filter is.
             LoadFieldData(LvFilter.FocusedItem.Index, cboValue);
 
 
@@ -112,7 +111,7 @@ namespace IXVOTEC.MSRP.CommonUI
             for (int ki = 0; ki < dt.Rows.Count; ki++)
             {
                 // Null cells become empty strings and so appear as an empty choice.
-                string s = dt.Rows[ki][nFieldIdx].ToString().Trim();
+                string s = dt.Rows[ki][LvFilter.Items[nFieldIdx].Tag.ToString()].ToString().Trim();
                 if (!cbx.Items.Contains(s)) cbx.Items.Add(s);
             }
             if (cbx.Items.Count > 0)
