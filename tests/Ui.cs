@@ -20,32 +20,45 @@ namespace CommonUI.Tests
         public static void Answering(Func<Form, bool> Answer, Action Call)
         {
             string Message = null;
+            Exception Failure = null;
             Timer Ticker = new Timer { Interval = 50 };
             Ticker.Tick += delegate
             {
                 foreach (Form f in OpenForms())
                 {
-                    if (f.GetType().Name.Contains("MessageBox"))
+                    try
                     {
-                        Message = f.Text;
-                        f.Close();
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            Message = f.Text;
+                            f.Close();
+                        }
+                        else if (Answer(f))
+                        {
+                            Ticker.Stop();
+                            return;
+                        }
                     }
-                    else if (Answer(f))
+                    catch (Exception ex)
                     {
+                        Failure = ex;
                         Ticker.Stop();
-                        break;
+                        f.Close();
+                        return;
                     }
                 }
             };
             Ticker.Start();
             try { Call(); }
             finally { Ticker.Dispose(); }
+            if (Failure != null)
+                throw new InvalidOperationException("Answering a dialog failed", Failure);
             Assert.Null(Message);
         }
 
         public static List<Form> OpenForms()
         {
-            return Application.OpenForms.Cast<Form>().ToList();
+            return Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
         }
 
         public static IEnumerable<Control> All(Control Parent)
