@@ -83,8 +83,11 @@ namespace CommonUI.Tests
                 .Invoke(Target, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>Answers the export's save dialog with a file and a file type (0 xls, 1 pdf, 2 jpg).</summary>
-        public static Func<Form, bool> SaveAs(string FileName, int TypeIndex)
+        /// <summary>
+        /// Answers the export's save dialog with a file, a file type (0 xls, 1 pdf, 2 jpg) and a
+        /// button (Save or Cancel).
+        /// </summary>
+        public static Func<Form, bool> SaveAs(string FileName, int TypeIndex, string ButtonText)
         {
             return delegate(Form f)
             {
@@ -92,7 +95,7 @@ namespace CommonUI.Tests
                     return false;
                 Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = TypeIndex;
                 Find<ComboBox>(f, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
-                Find<Button>(f, b => b.Text == (FileName == null ? "Cancel" : "Save")).PerformClick();
+                Find<Button>(f, b => b.Text == ButtonText).PerformClick();
                 return true;
             };
         }
