@@ -51,7 +51,7 @@ namespace CommonUIExample
             m_Grid.Text = Path.GetFileName(DataFile);
             m_Grid.Dock = DockStyle.Fill;
             m_List.Dock = DockStyle.Fill;
-            SplitContainer Split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 380 };
+            SplitContainer Split = new SplitContainer { Dock = DockStyle.Fill };
             Split.Panel1.Controls.Add(m_Grid);
             Split.Panel2.Controls.Add(m_List);
 
@@ -67,6 +67,7 @@ namespace CommonUIExample
             ClientSize = new Size(800, 450);
             Controls.Add(Split);
             Controls.Add(Buttons);
+            Split.SplitterDistance = 420;
         }
 
         private static void AddButton(Control Parent, string Text, EventHandler Click)
