@@ -36,19 +36,16 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport.Engine
         internal double RowHeight
         {
             get { return this.m_RowHeight; }
-            set { this.m_RowHeight = value; }
         }
 
         internal Font RowFont
         {
             get { return this.m_RowFont; }
-            set { this.m_RowFont = value; }
         }
 
         internal ContentAlignment RowTextAlign
         {
             get { return this.m_RowTextAlign; }
-            set { this.m_RowTextAlign = value; }
         }
 
         internal SortedList<string, ContentAlignment> CellTextAlign
@@ -60,13 +57,11 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport.Engine
         internal Padding Padding
         {
             get { return this.m_Padding; }
-            set { this.m_Padding = value; }
         }
 
         internal CellBorderStyle RowBorderStyle
         {
             get { return this.m_RowBorderStyle; }
-            set { this.m_RowBorderStyle = value; }
         }
     }
 }
