@@ -58,6 +58,7 @@ namespace IXVOTEC.MSRP.CommonUI
 
             //启动窗体
             f.ShowDialog(owner);
+            f.Dispose();
         }
 
         /// <summary>
@@ -83,6 +84,10 @@ namespace IXVOTEC.MSRP.CommonUI
             nLeft += nWidth;
             nWidth = LvFilter.Columns[2].Width;
             cboValue.Bounds = new Rectangle(nLeft, nTop, nWidth, nHeight);
+            // The value list is looked up through the line's column name (its Tag), as the filter is.
+            // It is filled while the combo is hidden, so its first choice does not overwrite the
+            // line's value, which is then shown.
+            LoadFieldData(LvFilter.FocusedItem.Index, cboValue);
             if (li.SubItems[2].Text.Trim() != "")
                 cboValue.Text = li.SubItems[2].Text;
             cboOperator.Visible = true;
@@ -92,15 +97,12 @@ namespace IXVOTEC.MSRP.CommonUI
             nRowIdx = LvFilter.FocusedItem.Index;
 
 
-            // The value list is looked up through the line's column name (its Tag), as the filter is.
-            LoadFieldData(LvFilter.FocusedItem.Index, cboValue);
-
-
             cboOperator.Focus();
         }
         /// <summary>
         /// Fills the combo with the field's distinct trimmed values in first-seen order. If the
-        /// grid yields no table, the combo keeps its previous items.
+        /// grid yields no table, the combo keeps its previous items; an unbound grid column, which
+        /// the table does not hold, gets none.
         /// </summary>
         private void LoadFieldData(int nFieldIdx, ComboBox cbx)
         {
@@ -108,6 +110,7 @@ namespace IXVOTEC.MSRP.CommonUI
             if (dt == null) return;
 
             cbx.Items.Clear();
+            if (!dt.Columns.Contains(LvFilter.Items[nFieldIdx].Tag.ToString())) return;
             for (int ki = 0; ki < dt.Rows.Count; ki++)
             {
                 // Null cells become empty strings and so appear as an empty choice.
@@ -216,7 +219,9 @@ namespace IXVOTEC.MSRP.CommonUI
                 this.DialogResult = DialogResult.Yes;
                 Close();
             }
-            catch (IndexOutOfRangeException)
+            // An invalid filter, such as a value that does not fit its column's type or a line
+            // without a column name, is warned of too.
+            catch (Exception ex) when (ex is IndexOutOfRangeException || ex is InvalidExpressionException)
             {
                 MessageBox.Show("没有满足条件的行,请重新输入过滤条件", "系统提示", 
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);

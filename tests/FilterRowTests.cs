@@ -39,7 +39,11 @@ namespace CommonUI.Tests
                 Assert.Equal(new object[] { "Berlin", "O'Fallon" }, SetLine(Dialog, 2, "=", "O'Fallon"));
                 SetLine(Dialog, 3, "<", "30");
                 SetLine(Dialog, 1, "=", "Eva");
-                Ui.Find<ListView>(Dialog, l => true).Items[1].Checked = false;
+                ListView Lines = Ui.Find<ListView>(Dialog, l => true);
+                Lines.Items[1].Checked = false;
+                // Opening a line again keeps its value.
+                Lines.FocusedItem = Lines.Items[2];
+                Ui.Raise(Lines, "OnDoubleClick");
                 Ui.Find<Button>(Dialog, b => b.Text == "确定").PerformClick();
                 return true;
             }, () => frmFilterRow.FilterRow(Owner, Grid));
@@ -51,21 +55,28 @@ namespace CommonUI.Tests
         }
 
         [Fact]
-        public void AnEmptyValueDropsItsLineAndCancelLeavesTheGrid()
+        public void AnEmptyValueDropsItsLineAnInvalidFilterIsWarnedOfAndCancelLeavesTheGrid()
         {
             DataGridView Grid;
             ListView List;
             Form Owner = Ui.ShowPeople(out Grid, out List);
+            Grid.Columns.Add("Note", "Note");
             object Source = Grid.DataSource;
+            bool Answered = false;
             Ui.Answering(delegate(Form Dialog)
             {
-                if (!(Dialog is frmFilterRow))
+                if (!(Dialog is frmFilterRow) || Answered)
                     return false;
+                Answered = true;
                 SetLine(Dialog, 1, "=", "");
                 Assert.Equal("", Ui.Find<ListView>(Dialog, l => true).Items[1].SubItems[1].Text);
+                // The unbound column's line has no values to offer, and a filter on it is invalid.
+                Assert.Empty(SetLine(Dialog, 3, "=", "x"));
+                Ui.Find<Button>(Dialog, b => b.Text == "确定").PerformClick();
+                Assert.True(Dialog.Visible);
                 Ui.Find<Button>(Dialog, b => b.Text == "取消").PerformClick();
                 return true;
-            }, () => frmFilterRow.FilterRow(Owner, Grid));
+            }, () => frmFilterRow.FilterRow(Owner, Grid), "系统提示");
             Assert.Same(Source, Grid.DataSource);
             Owner.Close();
         }

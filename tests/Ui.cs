@@ -15,12 +15,24 @@ namespace CommonUI.Tests
     {
         /// <summary>
         /// Runs Call; while it runs (in a modal dialog's loop), each open form is handed to Answer
-        /// until Answer says it dealt with one. A message box is closed and fails the test.
+        /// until Answer says it dealt with one. A message box is closed, and fails the test unless
+        /// its caption is the expected one.
         /// </summary>
-        public static void Answering(Func<Form, bool> Answer, Action Call)
+        public static void Answering(Func<Form, bool> Answer, Action Call, string ExpectedMessage = null)
         {
             string Message = null;
             Exception Failure = null;
+            // Message boxes have a timer of their own, as a box shown by Answer's action opens
+            // while Ticker is still in its tick.
+            Timer Closer = new Timer { Interval = 50 };
+            Closer.Tick += delegate
+            {
+                foreach (Form f in OpenForms().Where(f => f.GetType().Name.Contains("MessageBox")))
+                {
+                    Message = f.Text;
+                    f.Close();
+                }
+            };
             Timer Ticker = new Timer { Interval = 50 };
             Ticker.Tick += delegate
             {
@@ -28,12 +40,7 @@ namespace CommonUI.Tests
                 {
                     try
                     {
-                        if (f.GetType().Name.Contains("MessageBox"))
-                        {
-                            Message = f.Text;
-                            f.Close();
-                        }
-                        else if (Answer(f))
+                        if (Answer(f))
                         {
                             Ticker.Stop();
                             return;
@@ -48,12 +55,13 @@ namespace CommonUI.Tests
                     }
                 }
             };
+            Closer.Start();
             Ticker.Start();
             try { Call(); }
-            finally { Ticker.Dispose(); }
+            finally { Ticker.Dispose(); Closer.Dispose(); }
             if (Failure != null)
                 throw new InvalidOperationException("Answering a dialog failed", Failure);
-            Assert.Null(Message);
+            Assert.Equal(ExpectedMessage, Message);
         }
 
         public static List<Form> OpenForms()
