@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 
 namespace IXVOTEC.MSRP.CommonUI.SimpleReport
 {
@@ -201,7 +202,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 { 
                     textHorizontalAlign, textVerticalAlign, textDecoration, 
                     FixedRowSettings.Padding.Left.ToString() + "pt", FixedRowSettings.Padding.Top.ToString() + "pt", FixedRowSettings.Padding.Right.ToString() + "pt", FixedRowSettings.Padding.Bottom.ToString() + "pt", 
-                    FixedRowSettings.RowFont.Name, FixedRowSettings.RowFont.SizeInPoints.ToString() + "pt", fontStyle,
+                    FixedRowSettings.RowFont.Name, FixedRowSettings.RowFont.SizeInPoints.ToString(CultureInfo.InvariantCulture) + "pt", fontStyle,
                     fontWeight,this.CreateCellBorderStyle(FixedRowSettings.RowBorderStyle)
                 }
             };
@@ -338,7 +339,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 { 
                     textHorizontalAlign, textVerticalAlign, textDecoration, 
                     DetailRowSettings.Padding.Left.ToString() + "pt", DetailRowSettings.Padding.Top.ToString() + "pt", DetailRowSettings.Padding.Right.ToString() + "pt", DetailRowSettings.Padding.Bottom.ToString() + "pt", 
-                    DetailRowSettings.RowFont.Name, DetailRowSettings.RowFont.SizeInPoints.ToString() + "pt",fontStyle,
+                    DetailRowSettings.RowFont.Name, DetailRowSettings.RowFont.SizeInPoints.ToString(CultureInfo.InvariantCulture) + "pt",fontStyle,
                     fontWeight,
                     this.CreateCellBorderStyle(DetailRowSettings.RowBorderStyle)
                 }
@@ -400,9 +401,9 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         /// </summary>
         private Rdl.TableColumnType CreateTableColumn(double FieldWidthPoint)
         {
-            // DisplayWidth is taken as points. Example: 72.5 gives "72.5pt". Fractional widths use
-            // the current culture's decimal separator.
-            Rdl.TableColumnType item = new Rdl.TableColumnType { Items = new object[] { FieldWidthPoint.ToString() + "pt" } };
+            // DisplayWidth is taken as points. Example: 72.5 gives "72.5pt", with a point in any
+            // culture, as RDL sizes need.
+            Rdl.TableColumnType item = new Rdl.TableColumnType { Items = new object[] { FieldWidthPoint.ToString(CultureInfo.InvariantCulture) + "pt" } };
 
             return item;
         }
@@ -542,7 +543,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 { 
                     textHorizontalAlign, textVerticalAlign, textDecoration, 
                     RowSettings.Padding.Left.ToString() + "pt", RowSettings.Padding.Top.ToString() + "pt", RowSettings.Padding.Right.ToString() + "pt", RowSettings.Padding.Bottom.ToString() + "pt", 
-                    RowSettings.RowFont.Name,fontWeight, RowSettings.RowFont.SizeInPoints.ToString() + "pt",fontStyle,
+                    RowSettings.RowFont.Name,fontWeight, RowSettings.RowFont.SizeInPoints.ToString(CultureInfo.InvariantCulture) + "pt",fontStyle,
                     this.CreateCellBorderStyle(RowSettings.RowBorderStyle)
                 }
             };

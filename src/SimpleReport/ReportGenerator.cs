@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -233,7 +234,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         //以pt为单位的RDL尺寸
         private static string Pt(double Value)
         {
-            return Value.ToString() + "pt";
+            return Value.ToString(CultureInfo.InvariantCulture) + "pt";
         }
     }
 }
