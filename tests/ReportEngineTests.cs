@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using IXVOTEC.MSRP.CommonUI.SimpleReport;
@@ -67,6 +71,32 @@ namespace CommonUI.Tests
             XElement AgeCaption = Table.Element(Rdl + "Header").Descendants(Rdl + "Style").Last();
             Assert.Equal("Right", AgeCaption.Element(Rdl + "TextAlign").Value);
             Assert.Equal("Bottom", AgeCaption.Element(Rdl + "VerticalAlign").Value);
+        }
+
+        [Fact]
+        public void AFractionalColumnWidthIsWrittenWithAPointInACommaCulture()
+        {
+            CultureInfo Before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                global::Rdl.TableType Table = new RdlTableGenerator(new List<ReportFieldInfo> { new ReportFieldInfo("Name", 72.5) }).CreateTable(Point.Empty);
+                Assert.Equal("72.5pt", ((global::Rdl.TableColumnsType)Table.Items[0]).TableColumn[0].Items[0]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = Before;
+            }
+        }
+
+        [Fact]
+        public void ImagesAtTheirOwnPlacesKeepTheirOwnTempFiles()
+        {
+            ReportImageItemInfo First = new ReportImageItemInfo(new Bitmap(20, 10), new Point(0, 0), new Size(20, 10));
+            ReportImageItemInfo Second = new ReportImageItemInfo(new Bitmap(10, 20), new Point(100, 0), new Size(10, 20));
+            Assert.NotEqual(First.ImageItemName, Second.ImageItemName);
+            using (Image Saved = Image.FromFile(First.TempFileName))
+                Assert.Equal(20, Saved.Width);
         }
 
         [Fact]

@@ -213,8 +213,9 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         internal ReportImageItemInfo(Image SourceImage, Point ImageLocation, Size ImageSize)
         {
             m_ImageValue = SourceImage;
-            // Every image created this way gets the name Image_None and the same temp file.
-            m_ImageItemName = "Image_" + EnumImageAlign.None.ToString();
+            // The place is part of the name, so each image placed this way has its own item and
+            // temp file, e.g. Image_None_100_0.
+            m_ImageItemName = "Image_" + EnumImageAlign.None.ToString() + "_" + ImageLocation.X + "_" + ImageLocation.Y;
             m_ImageLocation = ImageLocation;
             m_ImageSize = ImageSize;
             // An explicit size is honoured by fitting the image into the given box.
