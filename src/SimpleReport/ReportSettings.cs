@@ -69,6 +69,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         private string m_ReportMaker = string.Empty;
         private bool m_ShowMakeDate = true;
         private string m_DateFormat = "yyyy-MM-dd";
+        private DateTime m_MakeDate = DateTime.Now;
 
         internal HeaderFooterSettings(bool ShowReportMaker, string ReportMaker, bool ShowMakeDate)
         {
@@ -87,8 +88,17 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         }
 
         /// <summary>
-        /// The parts that are switched on, made when asked for, so that the date is the current
-        /// one in the current DateFormat: the maker on the left, the date on the right.
+        /// 制表日期
+        /// </summary>
+        internal DateTime MakeDate
+        {
+            get { return this.m_MakeDate; }
+            set { this.m_MakeDate = value; }
+        }
+
+        /// <summary>
+        /// The parts that are switched on, made when asked for, so that the date is written in the
+        /// current DateFormat: the maker on the left, the date on the right.
         /// </summary>
         internal List<HeaderFooterItemInfo> GetItemList()
         {
@@ -96,7 +106,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
             if (this.m_ShowReportMaker)
                 Ret.Add(new HeaderFooterItemInfo("ReportMaker", "制表人：" + this.m_ReportMaker, 0, 200, 20));
             if (this.m_ShowMakeDate)
-                Ret.Add(new HeaderFooterItemInfo("MakeDate", "制表日期：" + DateTime.Now.ToString(this.m_DateFormat), 300, 200, 20));
+                Ret.Add(new HeaderFooterItemInfo("MakeDate", "制表日期：" + this.m_MakeDate.ToString(this.m_DateFormat), 300, 200, 20));
             return Ret;
         }
     }

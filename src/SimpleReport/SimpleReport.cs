@@ -37,8 +37,9 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 // The footer carries the report maker; an empty maker comes from the short
                 // overloads.
                 CurReportSettings.ReportFooterSettings = new HeaderFooterSettings(true, ReportMaker, true);
-                // The footer date is shown in Chinese year-month-day form.
+                // The footer shows the make date in Chinese year-month-day form.
                 CurReportSettings.ReportFooterSettings.DateFormat = "yyyy年MM月dd日";
+                CurReportSettings.ReportFooterSettings.MakeDate = MakeDateTime;
 
                 //生成报表文件内存流(RDL格式文件),RDL文件是Microsoft Reporting Service的内部报表
                 //格式文件,全称为Report Definition language,是报表设计器中记录(RDL)格式文件
@@ -123,6 +124,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 CurReportSettings.DetailsRowSettings.CellTextAlign = CurSrcAdp.DetailsRowAlignList;
                 CurReportSettings.ReportFooterSettings = new HeaderFooterSettings(true, ReportMaker, true);
                 CurReportSettings.ReportFooterSettings.DateFormat = "yyyy年MM月dd日";
+                CurReportSettings.ReportFooterSettings.MakeDate = MakeDateTime;
 
                 //生成报表文件内存流(RDL格式文件),RDL文件是Microsoft Reporting Service的内部报表
                 //格式文件,全称为Report Definition language,是报表设计器中记录(RDL)格式文件
@@ -147,7 +149,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 if (ExportType == EnumReportExportType.Xls)
                     ExportToExcel(LocalReport, ExportFileFullName);
                 else
-                    ExportToJpegOrPdf(LocalReport, ExportFileFullName);
+                    ExportToJpegOrPdf(LocalReport, ExportFileFullName, ExportType);
             }
             catch (System.Exception ex)
             {
@@ -191,6 +193,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 CurReportSettings.DetailsRowSettings.CellTextAlign = CurSrcAdp.DetailsRowAlignList;
                 CurReportSettings.ReportFooterSettings = new HeaderFooterSettings(true, ReportMaker, true);
                 CurReportSettings.ReportFooterSettings.DateFormat = "yyyy年MM月dd日";
+                CurReportSettings.ReportFooterSettings.MakeDate = MakeDateTime;
 
                 //生成报表文件内存流(RDL格式文件),RDL文件是Microsoft Reporting Service的内部报表
                 //格式文件,全称为Report Definition language,是报表设计器中记录(RDL)格式文件
@@ -287,6 +290,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 CurReportSettings.DetailsRowSettings.CellTextAlign = CurSrcAdp.DetailsRowAlignList;
                 CurReportSettings.ReportFooterSettings = new HeaderFooterSettings(true, ReportMaker, true);
                 CurReportSettings.ReportFooterSettings.DateFormat = "yyyy年MM月dd日";
+                CurReportSettings.ReportFooterSettings.MakeDate = MakeDateTime;
 
                 //生成报表文件内存流(RDL格式文件),RDL文件是Microsoft Reporting Service的内部报表
                 //格式文件,全称为Report Definition language,是报表设计器中记录(RDL)格式文件
@@ -313,7 +317,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 if (ExportType == EnumReportExportType.Xls)
                     ExportToExcel(LocalReport, ExportFileFullName);
                 else
-                    ExportToJpegOrPdf(LocalReport, ExportFileFullName);
+                    ExportToJpegOrPdf(LocalReport, ExportFileFullName, ExportType);
             }
             catch (System.Exception ex)
             {
@@ -381,7 +385,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
             }
             catch
             {
-                return null;
+                throw;
             }
         }
 
@@ -409,15 +413,16 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
             return true;
         }
         //将定制好格式的报表导出为Jpeg或Pdf文件
-        private static bool ExportToJpegOrPdf(Microsoft.Reporting.WinForms.LocalReport CurReport, string FullFileName)
+        private static bool ExportToJpegOrPdf(Microsoft.Reporting.WinForms.LocalReport CurReport, string FullFileName,
+            EnumReportExportType ExportType)
         {
             Microsoft.Reporting.WinForms.Warning[] Warnings;
             string[] StreamIDs;
             // Device settings: a 32-bit colour page at 300 dpi, 8.5in wide and 100in tall, with
-            // 0.25in margins.
+            // 0.25in margins; an image is a JPEG.
             string minfc =
                 "<DeviceInfo>" +
-                "   <OutputFormat>EMF</OutputFormat>" +
+                "   <OutputFormat>JPEG</OutputFormat>" +
                 "   <ColorDepth>32</ColorDepth>" +
                 "   <DpiX>300</DpiX>" +
                 "   <DpiY>300</DpiY>" +
@@ -433,7 +438,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
 
             // The whole rendered output comes back as one byte array, written unchanged to the
             // chosen file.
-            byte[] PortableData = CurReport.Render("Image", minfc, out minType, out mencoding,
+            byte[] PortableData = CurReport.Render(ExportType == EnumReportExportType.Pdf ? "PDF" : "Image", minfc, out minType, out mencoding,
                 out mextension, out StreamIDs, out Warnings);
 
             //将这个图片流写到磁盘上
