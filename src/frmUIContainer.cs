@@ -43,8 +43,8 @@ namespace IXVOTEC.MSRP.CommonUI
 
         #region 构造函数
         /// <summary>
-        /// Designer-only path: leaves the floating control null, and Load then dereferences it, so
-        /// a form built this way must not be shown.
+        /// Designer-only path: leaves the floating control null, and Load then shows an empty
+        /// window.
         /// </summary>
         protected frmUIContainer()
         {
@@ -90,10 +90,13 @@ namespace IXVOTEC.MSRP.CommonUI
             // Bounds and Size describe the same rectangle, so this difference evaluates to 0 here
             // and the client area gets exactly the control's size.
             int HeightOfCaptionBars = this.Bounds.Height - this.Size.Height;
-            System.Drawing.Size s = this.m_FloatingControl.Size;
-            s.Height += HeightOfCaptionBars;
-            this.ClientSize = s;
-            this.Controls.Add(m_FloatingControl);
+            if (null != this.m_FloatingControl)
+            {
+                System.Drawing.Size s = this.m_FloatingControl.Size;
+                s.Height += HeightOfCaptionBars;
+                this.ClientSize = s;
+                this.Controls.Add(m_FloatingControl);
+            }
 
             //将浮动框显示在触发控件的上面
             if (null != this.Owner )
