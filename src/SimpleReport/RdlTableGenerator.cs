@@ -467,16 +467,16 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         {
             Rdl.TableCellType item = new Rdl.TableCellType
             {
-                Items = new object[] { this.CreateTabdleFooterRowCellReportItems(TableFooterSettings, fieldName) }
+                Items = new object[] { this.CreateTableFooterRowCellReportItems(TableFooterSettings, fieldName) }
             };
 
             return item;
         }
 
         /// <summary>
-        /// 创建表格画脚记录行单元格中的报表文本框集合
+        /// 创建表格页脚记录行单元格中的报表文本框集合
         /// </summary>
-        private Rdl.ReportItemsType CreateTabdleFooterRowCellReportItems(ReportRowSettings TableFooterSettings, string fieldName)
+        private Rdl.ReportItemsType CreateTableFooterRowCellReportItems(ReportRowSettings TableFooterSettings, string fieldName)
         {
             Rdl.ReportItemsType item = new Rdl.ReportItemsType();
             item.Items = new object[] { this.CreateTableFooterRowCellTextbox(TableFooterSettings, fieldName) };
@@ -485,7 +485,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         }
 
         /// <summary>
-        /// 创建表格画脚记录行单元格中的报表文本框集合
+        /// 创建表格页脚记录行单元格中的报表文本框集合
         /// </summary>
         private Rdl.TextboxType CreateTableFooterRowCellTextbox(ReportRowSettings TableFooterSettings, string fieldName)
         {
