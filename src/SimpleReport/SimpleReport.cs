@@ -372,21 +372,14 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
         private static MemoryStream GenerateRdlDefine(ReportSourceAdapter CurReportSourceAdp,
             ReportSettings CurReportSettings, string ReportTitle)
         {
-            try
-            {
-                MemoryStream Ret = new MemoryStream();
-                ReportGenerator Rg = new ReportGenerator(CurReportSourceAdp, CurReportSettings, ReportTitle, "");
-                Rg.WriteXml(Ret);
-                // The position is reset to 0 so the reader starts from the beginning of the
-                // written XML.
-                Ret.Position = 0;
+            MemoryStream Ret = new MemoryStream();
+            ReportGenerator Rg = new ReportGenerator(CurReportSourceAdp, CurReportSettings, ReportTitle, "");
+            Rg.WriteXml(Ret);
+            // The position is reset to 0 so the reader starts from the beginning of the
+            // written XML.
+            Ret.Position = 0;
 
-                return Ret;
-            }
-            catch
-            {
-                throw;
-            }
+            return Ret;
         }
 
         //将定制好格式的报表导出为Excel文件
@@ -396,14 +389,14 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
             string[] StreamIDs;
             // SimplePageHeaders puts page headers in the Excel page header area rather than in the
             // sheet cells.
-            string minfc = "<DeviceInfo>" +
+            string DeviceInfo = "<DeviceInfo>" +
                         " <OutputFormat>Excel</OutputFormat>" +
                         " <SimplePageHeaders>True</SimplePageHeaders>" +
                         "</DeviceInfo>";
-            string minType, mencoding, mextension;
+            string MimeType, Encoding, Extension;
 
-            byte[] PortableData = CurReport.Render("Excel", minfc, out minType, out mencoding, 
-                out mextension, out StreamIDs, out Warnings);
+            byte[] PortableData = CurReport.Render("Excel", DeviceInfo, out MimeType, out Encoding, 
+                out Extension, out StreamIDs, out Warnings);
 
             //将这个数据流写到磁盘上
             using (FileStream FileStream = new FileStream(FullFileName, FileMode.Create))
@@ -420,7 +413,7 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
             string[] StreamIDs;
             // Device settings: a 32-bit colour page at 300 dpi, 8.5in wide and 100in tall, with
             // 0.25in margins; an image is a JPEG.
-            string minfc =
+            string DeviceInfo =
                 "<DeviceInfo>" +
                 "   <OutputFormat>JPEG</OutputFormat>" +
                 "   <ColorDepth>32</ColorDepth>" +
@@ -434,12 +427,12 @@ namespace IXVOTEC.MSRP.CommonUI.SimpleReport
                 "   <MarginBottom>0.25in</MarginBottom>" +
                 "   <StartPage>0</StartPage>" +
                 "</DeviceInfo>";
-            string minType, mencoding, mextension;
+            string MimeType, Encoding, Extension;
 
             // The whole rendered output comes back as one byte array, written unchanged to the
             // chosen file.
-            byte[] PortableData = CurReport.Render(ExportType == EnumReportExportType.Pdf ? "PDF" : "Image", minfc, out minType, out mencoding,
-                out mextension, out StreamIDs, out Warnings);
+            byte[] PortableData = CurReport.Render(ExportType == EnumReportExportType.Pdf ? "PDF" : "Image", DeviceInfo, out MimeType, out Encoding,
+                out Extension, out StreamIDs, out Warnings);
 
             //将这个图片流写到磁盘上
             using (FileStream FileStream = new FileStream(FullFileName, FileMode.Create))
