@@ -120,8 +120,8 @@ namespace IXVOTEC.MSRP.CommonUI
                 //如果当前控件实现了IFloatingControl接口，则将该控件的状态设置为非浮动状态
                 if (FloatingControl is IFloatingControl)
                 {
-                    IFloatingControl iCurForm = (IFloatingControl)FloatingControl;
-                    iCurForm.ChangeFloating(false);
+                    IFloatingControl iCurControl = (IFloatingControl)FloatingControl;
+                    iCurControl.ChangeFloating(false);
                 }
 
                 CurUIForm.Dispose();
