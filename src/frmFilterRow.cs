@@ -86,10 +86,12 @@ namespace IXVOTEC.MSRP.CommonUI
             cboValue.Bounds = new Rectangle(nLeft, nTop, nWidth, nHeight);
             // The value list is looked up through the line's column name (its Tag), as the filter is.
             // It is filled while the combo is hidden, so its first choice does not overwrite the
-            // line's value, which is then shown.
+            // line's value, which is then shown; a line without a value takes that first choice.
             LoadFieldData(LvFilter.FocusedItem.Index, cboValue);
             if (li.SubItems[2].Text.Trim() != "")
                 cboValue.Text = li.SubItems[2].Text;
+            else
+                li.SubItems[2].Text = cboValue.Text.Trim();
             cboOperator.Visible = true;
             cboValue.Visible = true;
             // nRowIdx records which list row the combo events write back to; every later handler

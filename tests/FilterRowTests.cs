@@ -55,6 +55,28 @@ namespace CommonUI.Tests
         }
 
         [Fact]
+        public void ALineOpenedWithoutAValueFiltersByTheValueItShows()
+        {
+            DataGridView Grid;
+            ListView List;
+            Form Owner = Ui.ShowPeople(out Grid, out List);
+            Ui.Answering(delegate(Form Dialog)
+            {
+                if (!(Dialog is frmFilterRow))
+                    return false;
+                ListView Lines = Ui.Find<ListView>(Dialog, l => true);
+                Lines.FocusedItem = Lines.Items[1];
+                Ui.Raise(Lines, "OnDoubleClick");
+                Ui.Find<ComboBox>(Dialog, c => c.Items.Contains("<>")).Text = "<>";
+                Ui.Find<Button>(Dialog, b => b.Text == "确定").PerformClick();
+                return true;
+            }, () => frmFilterRow.FilterRow(Owner, Grid));
+
+            Assert.Equal("City<>'Berlin'", ((DataView)Grid.DataSource).RowFilter);
+            Owner.Close();
+        }
+
+        [Fact]
         public void AnEmptyValueDropsItsLineAnInvalidFilterIsWarnedOfAndCancelLeavesTheGrid()
         {
             DataGridView Grid;
